@@ -8,11 +8,7 @@ namespace Functional {
         // Returns a new array with the same elements, so later changes to the input do not
         // reach the result.
         public static T[] Map<T>(T[] inArray) {
-            var outArray = new T[inArray.Length];
-            for (int i = 0; i < inArray.Length; i++) {
-                outArray[i] = inArray[i];
-            }
-            return outArray;
+            return Map(inArray, x => x);
         }
 
         // Applies the function to each element, keeping the order.
