@@ -19,6 +19,12 @@ namespace ParameterControls
         private bool mouseIsDown;
         private bool mouseIsMoving = false;
 
+        /// <summary>
+        /// The drag total is kept within this range, as the owner clamps the value it shows.
+        /// </summary>
+        public double minimum = Double.MinValue;
+        public double maximum = Double.MaxValue;
+
         private int mouseSpeed = 1;
         public Dragger()
         {
@@ -55,7 +61,7 @@ namespace ParameterControls
                 distance = distance * speed;
                 distance = RoundToStepSize.Round(distance, stepSize);
 
-                value += distance;
+                value = Math.Max(minimum, Math.Min(maximum, value + distance));
 
                 ValueChanged(value);
 

@@ -85,8 +85,10 @@ namespace ParameterControls
 
         void btnDrag_MouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            // Start value, step and speed are read at press time, so option changes take effect on
-            // the next press.
+            // Start value, step, speed and range are read at press time, so option changes take
+            // effect on the next press.
+            dragger.minimum = minimum;
+            dragger.maximum = maximum;
             dragger.MouseDown(Value, namedDouble.stepSize, namedDouble.dragSpeed);
             // The cursor is hidden because Dragger keeps moving it back to the press point.
             // MouseUp restores the arrow.
