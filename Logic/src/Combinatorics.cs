@@ -5,7 +5,7 @@ namespace Logic {
     public class Combinatorics {
 
 
-        // Compute all n-base ndex permutations
+        // Compute all n-base index permutations
         // from the components per dimension.
         // indexed the same as binary numbers.
         public static List<int[]> NBaseIndexes(int[] inComponentsPerDimension) {
@@ -18,9 +18,7 @@ namespace Logic {
                 TotalComponentsFromDimensionSizes(inComponentsPerDimension);
 
             var outResults = new List<int[]>();
-            int[] resultsPerDimension = inComponentsPerDimension;
             var nIndex = new int[numCombinations];
-            var dimensionIndexes = new int[inComponentsPerDimension.Length];
 
             int i;
             // Starting the last digit at -1 makes the first increment yield all zeros; an empty

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
 
 namespace Logic {
 
@@ -110,8 +109,8 @@ namespace Logic {
         public static T[] Concatenate<T>(T[] set1, T[] set2) {
             var memberList = new List<T>();
 
-            memberList.AddRange(set1.ToList());
-            memberList.AddRange(set2.ToList());
+            memberList.AddRange(set1);
+            memberList.AddRange(set2);
 
             var outSet = memberList.ToArray();
 

@@ -11,10 +11,7 @@ namespace ParameterControls
         /// </summary>
         public static double Round(double roundMe, double stepSize)
         {
-            var result = roundMe / stepSize;
-            var rounded = Math.Round(result);
-            var result2 = rounded * stepSize;
-            return result2;
+            return Math.Round(roundMe / stepSize) * stepSize;
         }
 
         public static int NumberOfDecimalPlaces(double inDouble)
