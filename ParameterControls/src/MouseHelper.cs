@@ -73,12 +73,10 @@ namespace ParameterControls
         }
         public static void MouseWheel(int delta)
         {
-            int linesToScroll = 120;
-            int X = System.Windows.Forms.Cursor.Position.X;
-            int Y = System.Windows.Forms.Cursor.Position.Y;
+            int wheelDelta = 120;
             // For a wheel event the fourth argument is the amount. 120 is one wheel notch, so
             // delta counts notches, e.g. -2 sends -240.
-            mouse_event(WHEEL, 0, 0, delta *linesToScroll, 0);
+            mouse_event(WHEEL, 0, 0, delta * wheelDelta, 0);
         }
 
         public static System.Drawing.Point GetMousePosition()
